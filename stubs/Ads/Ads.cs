@@ -239,12 +239,11 @@ public static class AppLovin
 		return incentivized;
 	}
 
+	/// <summary>Once preloaded, the next interstitial is preloaded after each one shown.</summary>
 	public static void ShowInterstitial ()
 	{
-		if (interstitial) {
-			interstitial = false;
+		if (interstitial)
 			Console.WriteLine ("[AppLovin] interstitial");
-		}
 	}
 }
 

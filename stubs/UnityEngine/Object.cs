@@ -106,6 +106,11 @@ namespace UnityEngine
 			return components.OfType<T> ().FirstOrDefault ();
 		}
 
+		public T[] GetComponents<T> () // host
+		{
+			return components.OfType<T> ().ToArray ();
+		}
+
 		/// <summary>Finds an active object by its path of names from the root, such as "PlayerCar/CarLane".</summary>
 		public static GameObject Find (string path)
 		{
