@@ -17,12 +17,8 @@ public static class Program
 			Console.WriteLine ("no scene " + scene + "; the scenes are " + string.Join (", ", PlayerLoop.Scenes.Keys));
 			return 1;
 		}
-		foreach (string[] pref in args.Where (a => a.Contains ('=')).Select (a => a.Split ('=', 2))) {
-			if (pref [1].Contains ('.'))
-				PlayerPrefs.SetFloat (pref [0], float.Parse (pref [1], CultureInfo.InvariantCulture));
-			else
-				PlayerPrefs.SetInt (pref [0], int.Parse (pref [1], CultureInfo.InvariantCulture));
-		}
+		foreach (string pref in args.Where (a => a.Contains ('=')))
+			Host.SetPref (pref);
 		PlayerLoop.Load (scene);
 		string line;
 		while ((line = Console.ReadLine ()) != null)
@@ -33,6 +29,16 @@ public static class Program
 
 public static class Host
 {
+	/// <summary>Sets KEY=VALUE in PlayerPrefs: a float where VALUE has a dot, else an int.</summary>
+	public static void SetPref (string pref)
+	{
+		string[] parts = pref.Split ('=', 2);
+		if (parts [1].Contains ('.'))
+			PlayerPrefs.SetFloat (parts [0], float.Parse (parts [1], CultureInfo.InvariantCulture));
+		else
+			PlayerPrefs.SetInt (parts [0], int.Parse (parts [1], CultureInfo.InvariantCulture));
+	}
+
 	/// <summary>Carries out one command; one it cannot carry out prints why.</summary>
 	public static void Run (string line)
 	{

@@ -133,7 +133,7 @@ public static class Scenes
 			GameObject opponent = Make ("Opponent" + i);
 			var move = opponent.AddComponent<hoMove> ();
 			move.path = path;
-			move.currentPoint = 10 * i;
+			move.currentPoint = 20 * i;
 			move.speed = 40 + 20 * i;
 			opponent.AddComponent<Opponent_AI> ().MyLane = i - 1;
 			var lanes = opponent.AddComponent<OpponentLaneChageController> ();
