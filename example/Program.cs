@@ -13,10 +13,8 @@ public static class Program
 	{
 		Scenes.Register ();
 		string scene = args.FirstOrDefault (a => !a.Contains ('=')) ?? "Menu";
-		if (!PlayerLoop.Scenes.ContainsKey (scene)) {
-			Console.WriteLine ("no scene " + scene + "; the scenes are " + string.Join (", ", PlayerLoop.Scenes.Keys));
+		if (!Host.IsScene (scene))
 			return 1;
-		}
 		foreach (string pref in args.Where (a => a.Contains ('=')))
 			Host.SetPref (pref);
 		PlayerLoop.Load (scene);
@@ -37,6 +35,15 @@ public static class Host
 			PlayerPrefs.SetFloat (parts [0], float.Parse (parts [1], CultureInfo.InvariantCulture));
 		else
 			PlayerPrefs.SetInt (parts [0], int.Parse (parts [1], CultureInfo.InvariantCulture));
+	}
+
+	/// <summary>Whether the scene is in the build; if not, prints the scenes that are.</summary>
+	public static bool IsScene (string scene)
+	{
+		if (PlayerLoop.Scenes.ContainsKey (scene))
+			return true;
+		Console.WriteLine ("no scene " + scene + "; the scenes are " + string.Join (", ", PlayerLoop.Scenes.Keys));
+		return false;
 	}
 
 	/// <summary>Carries out one command; one it cannot carry out prints why.</summary>
@@ -91,6 +98,12 @@ public static class Host
 		case "resume":
 			foreach (GameObject obj in PlayerLoop.Objects.Where (o => o.activeInHierarchy).ToList ())
 				obj.SendMessage ("OnApplicationPause", words [0] == "pause");
+			return;
+		case "load":
+			if (IsScene (name)) {
+				PlayerLoop.Load (name);
+				Console.WriteLine ("Loaded scene " + name);
+			}
 			return;
 		case "look":
 			foreach (GameObject obj in PlayerLoop.Objects.Where (o => o.name == name))

@@ -57,7 +57,8 @@ namespace admob
 
 		public void removeNativeBanner (string name)
 		{
-			nativeBanners.Remove (name);
+			if (nativeBanners.Remove (name))
+				Console.WriteLine ("[AdMob] removed native banner " + name);
 		}
 
 		/// <summary>No plain banner is ever shown, so there is none to remove.</summary>
