@@ -123,7 +123,7 @@ public class JobTests
 		Start ("Shop");
 		Run ("touch CarDetector Car3");
 		Assert.Equal (2, PlayerPrefs.GetInt ("car"));
-		PlayerLoop.Load ("Scene1");
+		Run ("load Scene1");
 		for (int i = 1; i <= 5; i++)
 			Obj ("Car" + i).SetActive (i != 3);
 		Run ("wait 1");

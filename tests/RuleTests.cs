@@ -71,7 +71,7 @@ public class RuleTests
 		Run ("touch CarDetector Car1");
 		Assert.Equal (3, PlayerPrefs.GetInt ("car"));
 		PlayerPrefs.SetInt ("car", 7);
-		PlayerLoop.Load ("Scene1");
+		Run ("load Scene1");
 		Run ("wait 1");
 		for (int i = 1; i <= 5; i++)
 			Assert.True (Obj ("Car" + i).activeSelf);
