@@ -8,7 +8,7 @@ public class PlayerCarWheelSpeedManager : MonoBehaviour
     public hoMove PlayerHomove;
     public CrashCar CC;
     /// <summary>
-    /// Divisor while driving, and after a crash a multiplier that drops by 0.5 per frame.
+    /// Divisor while driving; after a crash it drops by 0.5 per frame to 0, winding the spin down.
     /// </summary>
     private float Temp = 5;
 
@@ -28,12 +28,10 @@ public class PlayerCarWheelSpeedManager : MonoBehaviour
                 // Rotation is per frame with no deltaTime, so spin rate follows frame rate.
                 transform.Rotate(PlayerHomove.speed / Temp, 0f, 0f);
             }
-            else if (CC.once == true && Temp >= 0f)
+            else if (CC.once == true && Temp > 0f)
             {
-                // Temp can end at -0.5, which turns the wheel briefly backwards before the loop
-                // stops.
                 Temp = Temp - 0.5f;
-                transform.Rotate(PlayerHomove.speed * Temp, 0f, 0f);
+                transform.Rotate(PlayerHomove.speed / 5f * (Temp / 5f), 0f, 0f);
             }
         }
     }
