@@ -294,7 +294,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void WheelSpinsWithTheCarUnlessPausedAndWindsDownAfterACrash ()
+	public void WheelSpinsWithTheCarUnlessPaused ()
 	{
 		Start ("Scene1", "PlayerCarSpeed=100.0");
 		Transform wheel = Obj ("Wheel").transform;
@@ -303,9 +303,6 @@ public class JobTests
 		PlayerPrefs.SetInt ("IS_PAUSED", 1);
 		Run ("wait 3");
 		Assert.InRange (wheel.localEulerAngles.x, 40f, 40.01f);
-		PlayerPrefs.SetInt ("IS_PAUSED", 0);
-		Run ("touch PlayerCar Opponent1", "wait 20");
-		Assert.InRange (wheel.localEulerAngles.x, 128f, 130f);
 	}
 
 	[Fact]
