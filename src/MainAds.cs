@@ -16,11 +16,11 @@ public class MainAds : MonoBehaviour {
 
 
 
-	bool lul;
+	bool quitAdShown;
 
 	// Use this for initialization
 	void Start () {	
-		lul = false;
+		quitAdShown = false;
 		// Sets the time scale back to 1 so the menu runs at normal speed whatever the previous
 		// scene left it at.
 		Time.timeScale = 1f;
@@ -56,16 +56,16 @@ public class MainAds : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// lul is cleared whenever the panel is hidden, so each opening shows one ad. AppLovin is
-		// shown without a readiness check.
-		if (QuitPanel.activeInHierarchy && lul == false) { 
+		// quitAdShown is cleared whenever the panel is hidden, so each opening shows one ad.
+		// AppLovin is shown without a readiness check.
+		if (QuitPanel.activeInHierarchy && quitAdShown == false) { 
 
 			if (Vungle.isAdvertAvailable ("VUNGLE_PLACEMENT_ID")) {
 				Vungle.playAd ("VUNGLE_PLACEMENT_ID");
-				lul = true;
+				quitAdShown = true;
 			} else {				
 				AppLovin.ShowInterstitial ();
-				lul = true;
+				quitAdShown = true;
 
 			}
 
@@ -76,7 +76,7 @@ public class MainAds : MonoBehaviour {
 
 		if (QuitPanel.activeInHierarchy == false) { 
 
-			lul = false;
+			quitAdShown = false;
 
 		}
 

@@ -32,11 +32,11 @@ public class OpponentLaneChageController : MonoBehaviour {
 		WaitForNextLap = false;
 	}
 
-	void ChangeLAneTrue()
+	void ChangeLaneTrue()
 	{
 		ChangeMyLane = true;
 		// Reschedules itself, so the timed change repeats for the life of the object.
-		Invoke ("ChangeLAneTrue", RandomLaneChangingTimeInterval);
+		Invoke ("ChangeLaneTrue", RandomLaneChangingTimeInterval);
 	}
 
 	void Start () {
@@ -46,7 +46,7 @@ public class OpponentLaneChageController : MonoBehaviour {
 
 		if (RandomlyChangeLane) {
 		
-			ChangeLAneTrue ();
+			ChangeLaneTrue ();
 
 		}
 	}

@@ -135,14 +135,14 @@ public class PickUpsManagerL2 : MonoBehaviour
 	void InstantiateFuelPackOnLeftLane(int Point1, int Point2){
 		Instantiate (FuelPackk, PathParent.transform.GetChild (UnityEngine.Random.Range(Point1, Point2 + 1)-1).transform.position + new Vector3(-14.5f,0,0), Quaternion.identity);
 	}	
-	void InstantiateHealthPack(int Pointt1, int Pointt2){
-		Instantiate (HealthPackk, PathParent.transform.GetChild (UnityEngine.Random.Range(Pointt1, Pointt2 + 1)-1).transform.position, Quaternion.identity);
+	void InstantiateHealthPack(int Point1, int Point2){
+		Instantiate (HealthPackk, PathParent.transform.GetChild (UnityEngine.Random.Range(Point1, Point2 + 1)-1).transform.position, Quaternion.identity);
 	}
-	void InstantiateHealthPackOnRightLane(int Pointt1, int Pointt2){
-		Instantiate (HealthPackk, PathParent.transform.GetChild (UnityEngine.Random.Range(Pointt1, Pointt2 + 1)-1).transform.position + new Vector3(14.5f,0,0), Quaternion.identity);
+	void InstantiateHealthPackOnRightLane(int Point1, int Point2){
+		Instantiate (HealthPackk, PathParent.transform.GetChild (UnityEngine.Random.Range(Point1, Point2 + 1)-1).transform.position + new Vector3(14.5f,0,0), Quaternion.identity);
 	}
-	void InstantiateHealthPackOnLeftLane(int Pointt1, int Pointt2){
-		Instantiate (HealthPackk, PathParent.transform.GetChild (UnityEngine.Random.Range(Pointt1, Pointt2 + 1)-1).transform.position + new Vector3(-14.5f,0,0), Quaternion.identity);
+	void InstantiateHealthPackOnLeftLane(int Point1, int Point2){
+		Instantiate (HealthPackk, PathParent.transform.GetChild (UnityEngine.Random.Range(Point1, Point2 + 1)-1).transform.position + new Vector3(-14.5f,0,0), Quaternion.identity);
 	}
 
 	void PlaceLap1Items(){

@@ -298,19 +298,19 @@ public class PickUpsManagerL3 : MonoBehaviour
         Instantiate(FuelPackk, (PathParent.transform.GetChild(Random.Range(Point1, Point2 + 1) - 1)).transform.position + new Vector3(-14.5f, 0,0), Quaternion.identity);
     }
     //____________________________HealthPack Functions
-    void InstantiateHealthPack(int Pointt1, int Pointt2)
+    void InstantiateHealthPack(int Point1, int Point2)
     {
-        Instantiate(HealthPackk, (PathParent.transform.GetChild(Random.Range(Pointt1, Pointt2 + 1) - 1)).transform.position, Quaternion.identity);
+        Instantiate(HealthPackk, (PathParent.transform.GetChild(Random.Range(Point1, Point2 + 1) - 1)).transform.position, Quaternion.identity);
     }
 
-    void InstantiateHealthPackOnRightLane(int Pointt1, int Pointt2)
+    void InstantiateHealthPackOnRightLane(int Point1, int Point2)
     {
-        Instantiate(HealthPackk, (PathParent.transform.GetChild(Random.Range(Pointt1, Pointt2 + 1) - 1)).transform.position + new Vector3(14.5f, 0, 0), Quaternion.identity);
+        Instantiate(HealthPackk, (PathParent.transform.GetChild(Random.Range(Point1, Point2 + 1) - 1)).transform.position + new Vector3(14.5f, 0, 0), Quaternion.identity);
     }
 
-    void InstantiateHealthPackOnLeftLane(int Pointt1, int Pointt2)
+    void InstantiateHealthPackOnLeftLane(int Point1, int Point2)
     {
-        Instantiate(HealthPackk, (PathParent.transform.GetChild(Random.Range(Pointt1, Pointt2 + 1) - 1)).transform.position + new Vector3(-14.5f, 0, 0), Quaternion.identity);
+        Instantiate(HealthPackk, (PathParent.transform.GetChild(Random.Range(Point1, Point2 + 1) - 1)).transform.position + new Vector3(-14.5f, 0, 0), Quaternion.identity);
     }
     //_________________________
     void PlaceLap1Items()
