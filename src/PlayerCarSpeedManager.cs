@@ -10,7 +10,7 @@ public class PlayerCarSpeedManager : MonoBehaviour
     /// <summary>
     /// The speed handed to CarScript each frame; it starts from the stored PlayerCarSpeed value.
     /// </summary>
-    private float temp = 0;
+    private float carSpeed = 0;
     public hoMove CarScript;
     public LapCountManager LCM;
     private bool once1 = false;
@@ -59,7 +59,7 @@ public class PlayerCarSpeedManager : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        temp = PlayerPrefs.GetFloat("PlayerCarSpeed", 0);
+        carSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed", 0);
         // The inspector MinSpeed is overwritten, so slowdown zones can never take the speed below
         // the starting speed.
         MinSpeed = PlayerPrefs.GetFloat("PlayerCarSpeed", 0);
@@ -112,12 +112,12 @@ public class PlayerCarSpeedManager : MonoBehaviour
         // frame until the reported speed falls below 0.5.
         if (PlayerPrefs.GetInt("FUEL_ENDED", 0) == 1 || PlayerPrefs.GetInt("CAR_CRASHED",0) ==1)
         {
-            // The previous value is applied before temp is lowered, so the applied speed lags one
+            // The previous value is applied before carSpeed is lowered, so the applied speed lags one
             // frame behind.
-            CarScript.ChangeSpeed(temp);
+            CarScript.ChangeSpeed(carSpeed);
             if (CarScript.speed >= 0.5f)
             {
-                temp = temp - 0.5f;
+                carSpeed = carSpeed - 0.5f;
             }
         }
         else if (LCM.LevelCompleted == false && PlayerPrefs.GetInt("FUEL_ENDED",0) == 0)
@@ -126,51 +126,51 @@ public class PlayerCarSpeedManager : MonoBehaviour
             // wins.
             if (CarScript.currentPoint >= DecreasingSpeedPoint1 && CarScript.currentPoint <= DecreasingSpeedPoint2)
             {
-                if (temp > MinSpeed)
+                if (carSpeed > MinSpeed)
                 {
-                    temp = temp - SpeedDeccrementThreshold;
+                    carSpeed = carSpeed - SpeedDeccrementThreshold;
                 }
             }
             else if (CarScript.currentPoint >= DecreasingSpeedPoint3 && CarScript.currentPoint <= DecreasingSpeedPoint4)
             {
-                if (temp > MinSpeed)
+                if (carSpeed > MinSpeed)
                 {
-                    temp = temp - SpeedDeccrementThreshold;
+                    carSpeed = carSpeed - SpeedDeccrementThreshold;
                 }
             }
             else if (CarScript.currentPoint >= DecreasingSpeedPoint5 && CarScript.currentPoint <= DecreasingSpeedPoint6)
             {
-                if (temp > MinSpeed)
+                if (carSpeed > MinSpeed)
                 {
-                    temp = temp - SpeedDeccrementThreshold;
+                    carSpeed = carSpeed - SpeedDeccrementThreshold;
                 }
             }
             else if (CarScript.currentPoint >= DecreasingSpeedPoint7 && CarScript.currentPoint <= DecreasingSpeedPoint8)
             {
-                if (temp > MinSpeed)
+                if (carSpeed > MinSpeed)
                 {
-                    temp = temp - SpeedDeccrementThreshold;
+                    carSpeed = carSpeed - SpeedDeccrementThreshold;
                 }
             }
             else if (CarScript.currentPoint >= DecreasingSpeedPoint9 && CarScript.currentPoint <= DecreasingSpeedPoint10)
             {
-                if (temp > MinSpeed)
+                if (carSpeed > MinSpeed)
                 {
-                    temp = temp - SpeedDeccrementThreshold;
+                    carSpeed = carSpeed - SpeedDeccrementThreshold;
                 }
             }
-            else if (  temp <= MaxSpeed)
+            else if (  carSpeed <= MaxSpeed)
             {
-                temp = temp + SpeedIncrementThreshold;
+                carSpeed = carSpeed + SpeedIncrementThreshold;
             }
-            CarScript.ChangeSpeed(temp);
+            CarScript.ChangeSpeed(carSpeed);
         }
         else if (LCM.LevelCompleted == true && PlayerPrefs.GetInt("FUEL_ENDED", 0) == 0)
         {
-           CarScript.ChangeSpeed(temp);
+           CarScript.ChangeSpeed(carSpeed);
           if (CarScript.speed >= 0.5f)
            {
-                temp = temp - 0.5f;
+                carSpeed = carSpeed - 0.5f;
            }
 
         }

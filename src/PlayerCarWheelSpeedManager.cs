@@ -10,7 +10,7 @@ public class PlayerCarWheelSpeedManager : MonoBehaviour
     /// <summary>
     /// Divisor while driving; after a crash it drops by 0.5 per frame to 0, winding the spin down.
     /// </summary>
-    private float Temp = 5;
+    private float SpinDivisor = 5;
 
     // Use this for initialization
     void Start()
@@ -26,12 +26,12 @@ public class PlayerCarWheelSpeedManager : MonoBehaviour
             if (CC.once == false)
             {
                 // Rotation is per frame with no deltaTime, so spin rate follows frame rate.
-                transform.Rotate(PlayerHomove.speed / Temp, 0f, 0f);
+                transform.Rotate(PlayerHomove.speed / SpinDivisor, 0f, 0f);
             }
-            else if (CC.once == true && Temp > 0f)
+            else if (CC.once == true && SpinDivisor > 0f)
             {
-                Temp = Temp - 0.5f;
-                transform.Rotate(PlayerHomove.speed / 5f * (Temp / 5f), 0f, 0f);
+                SpinDivisor = SpinDivisor - 0.5f;
+                transform.Rotate(PlayerHomove.speed / 5f * (SpinDivisor / 5f), 0f, 0f);
             }
         }
     }
