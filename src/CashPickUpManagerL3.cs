@@ -87,24 +87,24 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 		InstantiateCashPackOnCenterLane (8, 8);
 
 
-		// Odd patterns 1 to 9 put this group on the left lane and even patterns 2 to 10 on the
-		// right. Any other value, including the default 0 when the key was never saved, matches
+		// Odd patterns 1 to 9 put this group on the right lane and even patterns 2 to 10 on the
+		// left. Any other value, including the default 0 when the key was never saved, matches
 		// neither branch and places no side-lane packs.
 		if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
-		{
-			InstantiateCashPackOnLeftLane (35, 35);
-			InstantiateCashPackOnLeftLane (37, 37);
-			InstantiateCashPackOnLeftLane (39, 39);
-			InstantiateCashPackOnLeftLane (41, 41);
-
-		}
-		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
-
 		{
 			InstantiateCashPackOnRightLane (35, 35);
 			InstantiateCashPackOnRightLane (37, 37);
 			InstantiateCashPackOnRightLane (39, 39);
 			InstantiateCashPackOnRightLane (41, 41);
+
+		}
+		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
+
+		{
+			InstantiateCashPackOnLeftLane (35, 35);
+			InstantiateCashPackOnLeftLane (37, 37);
+			InstantiateCashPackOnLeftLane (39, 39);
+			InstantiateCashPackOnLeftLane (41, 41);
 
 		}
 
@@ -121,19 +121,19 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 		if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
 		{
 			
-			InstantiateCashPackOnLeftLane (37, 37);
-			InstantiateCashPackOnLeftLane (38, 38);
-			InstantiateCashPackOnLeftLane (39, 39);
-			InstantiateCashPackOnLeftLane (40, 40);
+			InstantiateCashPackOnRightLane (37, 37);
+			InstantiateCashPackOnRightLane (38, 38);
+			InstantiateCashPackOnRightLane (39, 39);
+			InstantiateCashPackOnRightLane (40, 40);
 
 		}
 		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
 			
 		{
-			InstantiateCashPackOnRightLane (37, 37);
-			InstantiateCashPackOnRightLane (38, 38);
-			InstantiateCashPackOnRightLane (39, 39);
-			InstantiateCashPackOnRightLane (40, 40);
+			InstantiateCashPackOnLeftLane (37, 37);
+			InstantiateCashPackOnLeftLane (38, 38);
+			InstantiateCashPackOnLeftLane (39, 39);
+			InstantiateCashPackOnLeftLane (40, 40);
 
 		}
 
@@ -145,23 +145,23 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 		InstantiateCashPackOnCenterLane (75, 75);
 
 
-		// The sides are swapped here compared with the first group: even patterns use the left
-		// lane and odd patterns the right.
+		// The sides are swapped here compared with the first group: even patterns use the right
+		// lane and odd patterns the left.
 		if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
-		{
-			InstantiateCashPackOnLeftLane (127, 127);
-			InstantiateCashPackOnLeftLane (129, 129);
-			InstantiateCashPackOnLeftLane (131, 131);
-			InstantiateCashPackOnLeftLane (133, 133);
-
-		}
-		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
-			
 		{
 			InstantiateCashPackOnRightLane (127, 127);
 			InstantiateCashPackOnRightLane (129, 129);
 			InstantiateCashPackOnRightLane (131, 131);
 			InstantiateCashPackOnRightLane (133, 133);
+
+		}
+		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
+			
+		{
+			InstantiateCashPackOnLeftLane (127, 127);
+			InstantiateCashPackOnLeftLane (129, 129);
+			InstantiateCashPackOnLeftLane (131, 131);
+			InstantiateCashPackOnLeftLane (133, 133);
 
 		}
 		
@@ -172,19 +172,19 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 		if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
 		{
 			
-			InstantiateCashPackOnLeftLane (14, 14);
-			InstantiateCashPackOnLeftLane (16, 16);
-			InstantiateCashPackOnLeftLane (18, 18);
-			InstantiateCashPackOnLeftLane (20, 20);
+			InstantiateCashPackOnRightLane (14, 14);
+			InstantiateCashPackOnRightLane (16, 16);
+			InstantiateCashPackOnRightLane (18, 18);
+			InstantiateCashPackOnRightLane (20, 20);
 			
 		}
 		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
 			
 		{
-			InstantiateCashPackOnRightLane (14, 14);
-			InstantiateCashPackOnRightLane (16, 16);
-			InstantiateCashPackOnRightLane (18, 18);
-			InstantiateCashPackOnRightLane (20, 20);
+			InstantiateCashPackOnLeftLane (14, 14);
+			InstantiateCashPackOnLeftLane (16, 16);
+			InstantiateCashPackOnLeftLane (18, 18);
+			InstantiateCashPackOnLeftLane (20, 20);
 			
 		}
 
@@ -206,17 +206,17 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 		if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
 		{
 			
-			InstantiateCashPackOnLeftLane (30, 30);
-			InstantiateCashPackOnLeftLane (31, 31);
-			InstantiateCashPackOnLeftLane (32, 32);
+			InstantiateCashPackOnRightLane (30, 30);
+			InstantiateCashPackOnRightLane (31, 31);
+			InstantiateCashPackOnRightLane (32, 32);
 			
 		}
 		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
 			
 		{
-			InstantiateCashPackOnRightLane (30, 30);
-			InstantiateCashPackOnRightLane (31, 31);
-			InstantiateCashPackOnRightLane (32, 32);
+			InstantiateCashPackOnLeftLane (30, 30);
+			InstantiateCashPackOnLeftLane (31, 31);
+			InstantiateCashPackOnLeftLane (32, 32);
 		
 		}
 
@@ -243,19 +243,19 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 		InstantiateCashPackOnCenterLane (9, 9);
 	
 
-		// In laps 5 to 7 odd patterns use the right lane, the reverse of laps 1 and 2.
+		// In laps 5 to 7 odd patterns use the left lane, the reverse of laps 1 and 2.
 		if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
-		{
-			InstantiateCashPackOnRightLane (22, 22);
-			InstantiateCashPackOnRightLane (23, 23);
-			InstantiateCashPackOnRightLane (24, 24);
-		}
-		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
-			
 		{
 			InstantiateCashPackOnLeftLane (22, 22);
 			InstantiateCashPackOnLeftLane (23, 23);
 			InstantiateCashPackOnLeftLane (24, 24);
+		}
+		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
+			
+		{
+			InstantiateCashPackOnRightLane (22, 22);
+			InstantiateCashPackOnRightLane (23, 23);
+			InstantiateCashPackOnRightLane (24, 24);
 			
 		}
 
@@ -279,16 +279,16 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 		
 		if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
 		{
-			InstantiateCashPackOnRightLane (34, 34);
-			InstantiateCashPackOnRightLane (35, 35);
-			InstantiateCashPackOnRightLane (36, 36);
+			InstantiateCashPackOnLeftLane (34, 34);
+			InstantiateCashPackOnLeftLane (35, 35);
+			InstantiateCashPackOnLeftLane (36, 36);
 		}
 		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
 			
 		{
-			InstantiateCashPackOnLeftLane (34, 34);
-			InstantiateCashPackOnLeftLane (35, 35);
-			InstantiateCashPackOnLeftLane (36, 36);
+			InstantiateCashPackOnRightLane (34, 34);
+			InstantiateCashPackOnRightLane (35, 35);
+			InstantiateCashPackOnRightLane (36, 36);
 			
 		}
 		
@@ -303,14 +303,14 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 		
 		if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
 		{
-			InstantiateCashPackOnRightLane (7, 7);
-			InstantiateCashPackOnRightLane (8, 8);
+			InstantiateCashPackOnLeftLane (7, 7);
+			InstantiateCashPackOnLeftLane (8, 8);
 
 		}
 		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
 		{
-			InstantiateCashPackOnLeftLane (7, 7);
-			InstantiateCashPackOnLeftLane (8, 8);
+			InstantiateCashPackOnRightLane (7, 7);
+			InstantiateCashPackOnRightLane (8, 8);
 
 		}
 
@@ -323,16 +323,16 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 
 		if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 1 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 3 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 5 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 7 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 9)
 		{
-			InstantiateCashPackOnRightLane (131, 131);
-			InstantiateCashPackOnRightLane (132, 132);
-			InstantiateCashPackOnRightLane (133, 133);
+			InstantiateCashPackOnLeftLane (131, 131);
+			InstantiateCashPackOnLeftLane (132, 132);
+			InstantiateCashPackOnLeftLane (133, 133);
 		}
 		else if(PlayerPrefs.GetInt("CARS_PATTERN", 0) == 2 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 4 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 6 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 8 || PlayerPrefs.GetInt("CARS_PATTERN", 0) == 10)
 			
 		{
-			InstantiateCashPackOnLeftLane (131, 131);
-			InstantiateCashPackOnLeftLane (132, 132);
-			InstantiateCashPackOnLeftLane (133, 133);
+			InstantiateCashPackOnRightLane (131, 131);
+			InstantiateCashPackOnRightLane (132, 132);
+			InstantiateCashPackOnRightLane (133, 133);
 			
 		}
 		
@@ -369,16 +369,15 @@ public class CashPickUpManagerL3 : MonoBehaviour {
 		
 	}
 
-	void InstantiateCashPackOnRightLane(int Point1, int Point2){
+	void InstantiateCashPackOnLeftLane(int Point1, int Point2){
 		
-		// The right lane is offset -14.5 on world X and the left lane +14.5, so the sign is
-		// opposite to what the names suggest. The offset is in world space and ignores the
-		// direction of the path at that point.
+		// The left lane is offset -14.5 on world X and the right lane +14.5. The offset is in world
+		// space and ignores the direction of the path at that point.
 		Instantiate(CashPack, PathParent.transform.GetChild (Random.Range(Point1, Point2+1)-1).transform.position  + new Vector3 (-14.5f, 0, 0), Quaternion.identity);
 		
 	}
 
-	void InstantiateCashPackOnLeftLane(int Point1, int Point2){
+	void InstantiateCashPackOnRightLane(int Point1, int Point2){
 		
 		Instantiate(CashPack, PathParent.transform.GetChild (Random.Range(Point1, Point2+1)-1).transform.position  + new Vector3 (14.5f, 0, 0), Quaternion.identity);
 		
