@@ -3,10 +3,6 @@ using UnityEngine.UI;
 
 public class DisableInappBt : MonoBehaviour {
 
-	public DisableInappBt()
-	{
-	}
-
 	void Start () 
 	{
 		// 0 or a missing key shows the purchase button, 1 hides it, and other values leave it
