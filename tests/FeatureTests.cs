@@ -5,8 +5,8 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>One test for each job of the game, through the host's scenes.</summary>
-public class JobTests
+/// <summary>One test for each feature of the game, through the host's scenes.</summary>
+public class FeatureTests
 {
 	[Fact]
 	public void LevelSelectionCyclesLevelsLocksAndLoads ()

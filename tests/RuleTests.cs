@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>The rules and branches the jobs rest on, with a harmless mistake each where the code checks for one.</summary>
+/// <summary>The rules and branches the features rest on, with a harmless mistake each where the code checks for one.</summary>
 public class RuleTests
 {
 	[Fact]
